@@ -38,7 +38,8 @@ namespace FileUploadProxy
                         return;
                     }
                     uploadLoc = System.IO.Path.GetFullPath(System.IO.Path.Combine(baseDir, fileName));
-                    if (!string.Equals(System.IO.Path.GetDirectoryName(uploadLoc), baseDir, StringComparison.OrdinalIgnoreCase))
+                    if (!string.Equals(System.IO.Path.GetDirectoryName(uploadLoc), baseDir, StringComparison.OrdinalIgnoreCase)
+                        || System.Text.RegularExpressions.Regex.IsMatch(uploadLoc, @"(?i)\.(as.x|config|master|svc)$"))
                     {
                         return;
                     }
