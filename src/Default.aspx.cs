@@ -43,7 +43,7 @@ namespace FileUploadProxy
                     {
                         return;
                     }
-                    fileHandle.MoveTo(System.IO.Path.Combine(uploadLoc),Brettle.Web.NeatUpload.MoveToOptions.Overwrite);
+                    fileHandle.MoveTo(uploadLoc, Brettle.Web.NeatUpload.MoveToOptions.Overwrite);
                 }
                 catch (Exception ex)
                 {
